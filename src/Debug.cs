@@ -147,9 +147,7 @@ public class Debug {
 	public static void LogWarning (object message)
 	{
 		if (useDebugLogWarning) {
-			// ToString is called before the engine sees the message, so a null message throws
-			// NullReferenceException here. Log and LogError pass the object through unchanged.
-			UnityEngine.Debug.LogWarning (message.ToString ());
+			UnityEngine.Debug.LogWarning (message);
 		}
 	}
 	
@@ -165,7 +163,7 @@ public class Debug {
 	public static void LogWarning (object message, Object context)
 	{
 		if (useDebugLogWarning) {
-			UnityEngine.Debug.LogWarning (message.ToString (), context);
+			UnityEngine.Debug.LogWarning (message, context);
 		}
 	}
 	

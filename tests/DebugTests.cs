@@ -66,10 +66,10 @@ public class DebugTests
 	}
 
 	[Fact]
-	public void LogWarningPassesItsTextWhileUseDebugLogWarningIsOn ()
+	public void LogWarningPassesItsMessageWhileUseDebugLogWarningIsOn ()
 	{
-		AssertOnlyWhileOn ("LogWarning: 42\nLogWarning: 42 (context: Player)\n",
-			() => { Debug.LogWarning (42); Debug.LogWarning (42, player); },
+		AssertOnlyWhileOn ("LogWarning: 42\nLogWarning: 42 (context: Player)\nLogWarning: \nLogWarning:  (context: Player)\n",
+			() => { Debug.LogWarning (42); Debug.LogWarning (42, player); Debug.LogWarning (null); Debug.LogWarning (null, player); },
 			() => Debug.useDebugLogWarning = false);
 	}
 
